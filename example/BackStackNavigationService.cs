@@ -29,7 +29,6 @@ namespace AllJoynExplorer.Framework.ComponentModel.Example
             {
                 _backStack.Push(_current);
             }
-            GetPageState(true);
             Show(viewModel, parameter, NavigationMode.New);
         }
 
@@ -55,7 +54,7 @@ namespace AllJoynExplorer.Framework.ComponentModel.Example
         private void Show(ViewModel viewModel, object parameter, NavigationMode navigationMode)
         {
             _current = viewModel;
-            viewModel.OnNavigatedTo(parameter, navigationMode, GetPageState(false));
+            viewModel.OnNavigatedTo(parameter, navigationMode, GetPageState(navigationMode == NavigationMode.New));
         }
 
         private Dictionary<string, object> GetPageState(bool isNew)

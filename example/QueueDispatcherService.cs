@@ -64,9 +64,11 @@ namespace AllJoynExplorer.Framework.ComponentModel.Example
             int count = 0;
             while (_queue.Count > 0)
             {
-                KeyValuePair<DispatcherServicePriority, Action> next = _queue.First(item => item.Key == _queue.Max(other => other.Key));
-                _queue.Remove(next);
-                next.Value();
+                DispatcherServicePriority highest = _queue.Max(item => item.Key);
+                int index = _queue.FindIndex(item => item.Key == highest);
+                Action next = _queue[index].Value;
+                _queue.RemoveAt(index);
+                next();
                 count++;
             }
             return count;

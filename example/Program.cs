@@ -1,14 +1,12 @@
 /*
- * Starts the library as the calling app does: sets up the service locator with a dispatcher and a
- * navigation service, then runs each job and prints what came back.
+ * Starts the library as the calling app does: sets up its services behind the service locator,
+ * then runs each job and prints what came back.
  */
 using System;
 using System.Collections.Generic;
 using AllJoynExplorer.Framework.ComponentModel.Extensions;
 using AllJoynExplorer.Framework.ComponentModel.Interactivity;
 using AllJoynExplorer.Framework.ComponentModel.Prism;
-using Microsoft.Practices.Prism.Mvvm.Interfaces;
-using Microsoft.Practices.ServiceLocation;
 
 namespace AllJoynExplorer.Framework.ComponentModel.Example
 {
@@ -16,13 +14,10 @@ namespace AllJoynExplorer.Framework.ComponentModel.Example
     {
         public static void Main()
         {
-            NullSessionStateService sessionState = new NullSessionStateService();
-            QueueDispatcherService dispatcher = new QueueDispatcherService();
-            BackStackNavigationService navigation = new BackStackNavigationService(sessionState);
-            DictionaryServiceLocator locator = new DictionaryServiceLocator();
-            locator.Register<IDispatcherService>(dispatcher);
-            locator.Register<INavigationService>(navigation);
-            ServiceLocator.SetLocatorProvider(() => locator);
+            AppServices services = new AppServices();
+            NullSessionStateService sessionState = services.SessionState;
+            QueueDispatcherService dispatcher = services.Dispatcher;
+            BackStackNavigationService navigation = services.Navigation;
 
             Console.WriteLine("1. Parent chain");
             Node device = new Node("device", "bus (not parented)");

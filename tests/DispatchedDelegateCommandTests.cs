@@ -5,6 +5,7 @@
  */
 using System;
 using System.Collections.Generic;
+using AllJoynExplorer.Framework.ComponentModel.Example;
 using AllJoynExplorer.Framework.ComponentModel.Prism;
 using Xunit;
 

@@ -55,14 +55,15 @@ namespace AllJoynExplorer.Framework.ComponentModel.Tests
         }
 
         [Fact]
-        public void AcceptIsEnabledByItsCallbackAndCancelStartsDisabled()
+        public void EachCallbackIsEnabledWhenGiven()
         {
             InteractionRequestedEventArgs<string> withBoth = new InteractionRequestedEventArgs<string>(_ => { }, _ => { });
             InteractionRequestedEventArgs<string> withoutAccept = new InteractionRequestedEventArgs<string>(null);
 
             Assert.True(withBoth.IsAcceptCallbackEnabled);
-            Assert.False(withBoth.IsCancelCallbackEnabled);
+            Assert.True(withBoth.IsCancelCallbackEnabled);
             Assert.False(withoutAccept.IsAcceptCallbackEnabled);
+            Assert.False(withoutAccept.IsCancelCallbackEnabled);
         }
     }
 }

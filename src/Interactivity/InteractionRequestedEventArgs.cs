@@ -18,9 +18,8 @@ namespace AllJoynExplorer.Framework.ComponentModel.Interactivity
         public InteractionRequestedEventArgs(Action<T> cancelCallback, Action<T> acceptCallback)
         {
             CancelCallback = cancelCallback;
-            // The cancel callback starts disabled even when one is given, so a handler must set
-            // the flag itself; accept is enabled whenever its callback is not null.
-            IsCancelCallbackEnabled = false;
+            // Each callback is enabled whenever it is not null.
+            IsCancelCallbackEnabled = cancelCallback != null;
             AcceptCallback = acceptCallback;
             IsAcceptCallbackEnabled = acceptCallback != null;
         }

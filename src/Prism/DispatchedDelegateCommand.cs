@@ -12,7 +12,7 @@ namespace AllJoynExplorer.Framework.ComponentModel.Prism
 {
     public class DispatchedDelegateCommand : DelegateCommandBase
     {
-        private const DispatcherServicePriority _defaultPrority = DispatcherServicePriority.Low;
+        private const DispatcherServicePriority _defaultPriority = DispatcherServicePriority.Low;
 
         public DispatchedDelegateCommand(Action executeMethod)
             : base(o => Run(executeMethod), _ => true)
@@ -36,7 +36,7 @@ namespace AllJoynExplorer.Framework.ComponentModel.Prism
 
         internal static void Run(Action executeAction)
         {
-            Run(_defaultPrority, executeAction);
+            Run(_defaultPriority, executeAction);
         }
 
         internal static void Run(DispatcherServicePriority priority, Action executeAction)
